@@ -499,6 +499,15 @@ namespace VisualAGI
 			this.ActiveMdiChild.Close();
 		}
 
+		/// <summary>
+		/// Save, Save As and Close Resource act on the active editor, so they are enabled while
+		/// there is one.
+		/// </summary>
+		private void MainFrm_MdiChildActivate(object sender, System.EventArgs e)
+		{
+			fileMenuSave.Enabled = fileMenuSaveAs.Enabled = fileMenuCloseResource.Enabled = this.ActiveMdiChild != null;
+		}
+
 		private void fileMenuAddsciAudioFile_Click(object sender, System.EventArgs e)
 		{
 		}
@@ -690,6 +699,7 @@ namespace VisualAGI
 		/// </summary>
 		protected void RebuildTreeView()
 		{
+			fileMenuCloseProject.Enabled = theGame != null;
 			resourceTreeView.Nodes.Clear();
 			// With no game open, the tree is left empty.
 			if(theGame == null)
@@ -723,7 +733,7 @@ namespace VisualAGI
 			}
 			else if(resource is AGI.Resource.View)
 			{
-				ViewEdit newView = new ViewEdit();
+				ViewEdit newView = new ViewEdit((AGI.Resource.View)resource);
 				newView.Text = theGame.GetPath(resource);
 				newView.MdiParent = this;
 				newView.Show();
@@ -2259,6 +2269,7 @@ namespace VisualAGI
 			this.Text = "Visual AGI";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.VisualAGI_FormClosing);
 			this.Load += new System.EventHandler(this.Form_Load);
+			this.MdiChildActivate += new System.EventHandler(this.MainFrm_MdiChildActivate);
 			this.statusbar.ResumeLayout(false);
 			this.statusbar.PerformLayout();
 			this.menubar.ResumeLayout(false);

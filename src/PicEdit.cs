@@ -344,6 +344,7 @@ namespace VisualAGI {
         	this.menuItem3.Index = 0;
         	this.menuItem3.MergeOrder = 1;
         	this.menuItem3.Text = "Open &Background...";
+        	this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
         	// 
         	// menuItemCommand
         	// 
@@ -1899,6 +1900,10 @@ namespace VisualAGI {
         }
         #endregion
 
+        private void menuItem3_Click(object sender, System.EventArgs e) {
+            OpenBackground();
+        }
+
         #region Method Open
         /// <summary>
         /// Open the AGI picture resource from the file.
@@ -2480,12 +2485,13 @@ namespace VisualAGI {
         }
 
         /// <summary>
-        /// Keeps the zoom pages square by making the control's height equal its width plus the tab
-        /// strip height. The height change raises Resize again, but the condition is then false.
+        /// Keeps the zoom pages square by limiting the control's height to its width plus the tab
+        /// strip height. It is docked right, so its height is the dock's to set: the limit is
+        /// what the dock honours.
         /// </summary>
         private void tabControlZoom_Resize(object sender, System.EventArgs e) {
             if (tabControlZoom.Height != tabControlZoom.Width + tabControlZoom.ItemSize.Height) {
-                tabControlZoom.Height = tabControlZoom.Width + tabControlZoom.ItemSize.Height;
+                tabControlZoom.MaximumSize = new Size(0, tabControlZoom.Width + tabControlZoom.ItemSize.Height);
             }
         }
    }

@@ -501,11 +501,20 @@ namespace VisualAGI
 
 		/// <summary>
 		/// Save, Save As and Close Resource act on the active editor, so they are enabled while
-		/// there is one.
+		/// there is one. Closing the last editor activates none, so each editor's disposal asks
+		/// again.
 		/// </summary>
 		private void MainFrm_MdiChildActivate(object sender, System.EventArgs e)
 		{
-			fileMenuSave.Enabled = fileMenuSaveAs.Enabled = fileMenuCloseResource.Enabled = this.ActiveMdiChild != null;
+			if (this.Disposing)
+				return;
+			Form active = this.ActiveMdiChild;
+			fileMenuSave.Enabled = fileMenuSaveAs.Enabled = fileMenuCloseResource.Enabled = active != null && !active.IsDisposed;
+			if (active != null)
+			{
+				active.Disposed -= MainFrm_MdiChildActivate;
+				active.Disposed += MainFrm_MdiChildActivate;
+			}
 		}
 
 		private void fileMenuAddsciAudioFile_Click(object sender, System.EventArgs e)

@@ -95,8 +95,8 @@ namespace AGI
 			{
 				Loop loop = new Loop(this);
 				loop.AddCel(6, 32);
-				loops.Insert(index, loop);
 				RenumberMirrors(index, 1);
+				loops.Insert(index, loop);
 				isModified = true;
 				return index;
 			}
@@ -109,18 +109,20 @@ namespace AGI
 			{
 				Loop loop = (Loop)loops[index];
 				loops.RemoveAt(index);
-				RenumberMirrors(index, -1);
 				int left = loops.IndexOf(loop);
 				if (left >= 0 && loops.LastIndexOf(loop) == left)
 				{
+					// Numbered as before the removal; renumbered with the others below.
+					int shown = left >= index ? left + 1 : left;
 					foreach (Cel cel in loop.Cels)
 					{
-						if (cel.IsMirrored && cel.MirrorOf != left)
+						if (cel.IsMirrored && cel.MirrorOf != shown)
 							cel.Flip();
 						cel.IsMirrored = false;
-						cel.MirrorOf = left;
+						cel.MirrorOf = shown;
 					}
 				}
+				RenumberMirrors(index, -1);
 				isModified = true;
 				return loops.Count;
 			}

@@ -1,0 +1,44 @@
+using System;
+using System.Reflection;
+using Xunit;
+
+// Windows Forms under Mono wants one thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VisualAGI.Tests
+{
+	/// <summary>
+	/// Reaches the private handlers and fields of the program's forms, as its menus and mouse do.
+	/// </summary>
+	internal static class Reach
+	{
+		private const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+		public static object Call(object target, string method, params object[] args)
+		{
+			try
+			{
+				return target.GetType().GetMethod(method, All).Invoke(target, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				throw e.InnerException;
+			}
+		}
+
+		public static void Click(object form, string handler)
+		{
+			Call(form, handler, form, EventArgs.Empty);
+		}
+
+		public static T Field<T>(object target, string field)
+		{
+			return (T)target.GetType().GetField(field, All).GetValue(target);
+		}
+
+		public static void Set(object target, string field, object value)
+		{
+			target.GetType().GetField(field, All).SetValue(target, value);
+		}
+	}
+}

@@ -569,7 +569,8 @@ namespace VisualAGI
 		/// </summary>
 		private void editMenuDelete_Click(object sender, System.EventArgs e)
 		{
-			if(resourceTreeView.Focused)
+			// The form's active control, because under Mono the open menu holds the focus itself.
+			if(this.ActiveControl == resourceTreeView)
 			{
 				TreeNode nodeToDelete = resourceTreeView.SelectedNode;
 				// A volume's Tag was set by AddVolume, so the node and model object found here
@@ -665,18 +666,19 @@ namespace VisualAGI
 
 		private void helpMenuStudioHelpFile_Click(object sender, System.EventArgs e)
 		{
-			// Process.Start with a web address opens it in the default browser through the shell.
-			System.Diagnostics.Process.Start("http://agi.sierrahelp.com/AGIStudioHelp/");
+			// Help.ShowHelp with a web address opens it in the default browser (under Mono through
+			// MONO_HELP_VIEWER); Mono's Process.Start of a web address fails without trying one.
+			Help.ShowHelp(this, "http://agi.sierrahelp.com/AGIStudioHelp/");
 		}
 
 		private void helpMenuOnlineTuts_Click(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://agiwiki.sierrahelp.com/index.php?title=Tutorials_and_Guides");
+			Help.ShowHelp(this, "http://agiwiki.sierrahelp.com/index.php?title=Tutorials_and_Guides");
 		}
 
 		private void helpMenuSCICommunity_Click(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://sciprogramming.com/community/");
+			Help.ShowHelp(this, "http://sciprogramming.com/community/");
 		}
 
 		private void helpMenuAbout_Click(object sender, System.EventArgs e)

@@ -290,13 +290,18 @@ namespace AGI
 					return command;
 				}
 
-				public class VisualColor : Command
+				/// <summary>
+				/// Switches a screen on in a colour: the command byte, then the colour.
+				/// </summary>
+				public abstract class ColorCommand : Command
 				{
 					private Color color;
+					private byte code;
 
-					public VisualColor(Color color)
+					protected ColorCommand(Color color, byte code)
 					{
 						this.color = color;
+						this.code = code;
 					}
 
 					public Color Color
@@ -305,15 +310,22 @@ namespace AGI
 						set { color = value; }
 					}
 
-					public override void Draw(Drawing.Picture picture)
-					{
-						picture.SetVisual(true, color.ColorIndex);
-					}
-
 					internal override void Encode(Stream stream)
 					{
-						stream.WriteByte(0xF0);
+						stream.WriteByte(code);
 						stream.WriteByte(color.ColorIndex);
+					}
+				}
+
+				public class VisualColor : ColorCommand
+				{
+					public VisualColor(Color color) : base(color, 0xF0)
+					{
+					}
+
+					public override void Draw(Drawing.Picture picture)
+					{
+						picture.SetVisual(true, Color.ColorIndex);
 					}
 				}
 
@@ -330,30 +342,15 @@ namespace AGI
 					}
 				}
 
-				public class PriorityColor : Command
+				public class PriorityColor : ColorCommand
 				{
-					private Color color;
-
-					public PriorityColor(Color color)
+					public PriorityColor(Color color) : base(color, 0xF2)
 					{
-						this.color = color;
-					}
-
-					public Color Color
-					{
-						get { return color; }
-						set { color = value; }
 					}
 
 					public override void Draw(Drawing.Picture picture)
 					{
-						picture.SetPriority(true, color.ColorIndex);
-					}
-
-					internal override void Encode(Stream stream)
-					{
-						stream.WriteByte(0xF2);
-						stream.WriteByte(color.ColorIndex);
+						picture.SetPriority(true, Color.ColorIndex);
 					}
 				}
 

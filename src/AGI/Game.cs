@@ -133,11 +133,8 @@ namespace AGI
 			if (!HoldsGame(folder))
 				throw new Exception(string.Format("{0} does not hold an AGI v2 game (LOGDIR, PICDIR, VIEWDIR and SNDDIR).", folder));
 			foreach (string file in Directory.GetFiles(folder))
-			{
-				Match match = Regex.Match(Path.GetFileName(file), @"^VOL\.(\d+)$", RegexOptions.IgnoreCase);
-				if (match.Success)
-					volumes.Get(int.Parse(match.Groups[1].Value));
-			}
+				if (VolumeNumber(file) >= 0)
+					volumes.Get(VolumeNumber(file));
 			for (int type = 0; type < directories.Length; type++)
 			{
 				byte[] directory = File.ReadAllBytes(FindFile(directories[type]));
@@ -172,6 +169,15 @@ namespace AGI
 				File.WriteAllBytes(Path.Combine(folder, name), new byte[0]);
 			File.WriteAllBytes(Path.Combine(folder, "VOL.0"), new byte[0]);
 			return new Game(folder);
+		}
+
+		/// <summary>
+		/// The n of a VOL.n file, or -1 for any other file.
+		/// </summary>
+		private static int VolumeNumber(string file)
+		{
+			Match match = Regex.Match(Path.GetFileName(file), @"^VOL\.(\d+)$", RegexOptions.IgnoreCase);
+			return match.Success ? int.Parse(match.Groups[1].Value) : -1;
 		}
 
 		private static bool HoldsGame(string folder)
@@ -236,11 +242,8 @@ namespace AGI
 		{
 			byte[][] entries = { new byte[0], new byte[0], new byte[0], new byte[0] };
 			foreach (string file in Directory.GetFiles(gameFolder))
-			{
-				Match match = Regex.Match(Path.GetFileName(file), @"^VOL\.(\d+)$", RegexOptions.IgnoreCase);
-				if (match.Success && volumes[int.Parse(match.Groups[1].Value)] == null)
+				if (VolumeNumber(file) >= 0 && volumes[VolumeNumber(file)] == null)
 					File.Delete(file);
-			}
 			foreach (Volume volume in volumes)
 			{
 				MemoryStream stream = new MemoryStream();

@@ -152,8 +152,6 @@ namespace AGI.Drawing
 			state.PenSplatter = (pen & 0x20) != 0;
 		}
 
-		internal bool PenSplatter { get { return state.PenSplatter; } }
-
 		/// <summary>
 		/// Sets one pixel on each screen that is switched on; points off the picture are skipped.
 		/// </summary>

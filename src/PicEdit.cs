@@ -2013,6 +2013,7 @@ namespace VisualAGI {
                 if (currentFile != null) {
                     currentFile.SetLength(0);
                     currentFile.Write(data, 0, data.Length);
+                    currentFile.Flush(true);
                 }
             } catch (Exception e) {
                 DisplaySaveError(e.Message);

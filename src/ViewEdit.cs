@@ -601,9 +601,11 @@ namespace VisualAGI
 				
 			cel.Screen.EndDraw();
 			
-			// Refresh repaints the whole form at once, so the thumbnails show the new pixel along
-			// with the edit panel.
-			this.Refresh();
+			// All three panels show the same cel bitmap, so every panel is invalidated: the edit
+			// panel and the thumbnails show the new pixel at once.
+			this.panelEdit.Invalidate();
+			this.panelLoops.Invalidate();
+			this.panelCels.Invalidate();
 		}
 
 		private void panelEdit_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -969,6 +971,7 @@ namespace VisualAGI
 					// the file.
 					currentFile.SetLength(0);
 					currentFile.Write(data, 0, data.Length);
+					currentFile.Flush(true);
 				}
 			}
 			catch (Exception exception)

@@ -71,8 +71,8 @@ namespace VisualAGI.Tests
 
 				editor.Save();
 				Assert.False(editor.IsModified);
+				Assert.Equal(GameTests.PictureData, Reach.ReadShared(file));
 			}
-			Assert.Equal(GameTests.PictureData, File.ReadAllBytes(file));
 			File.Delete(file);
 		}
 	}

@@ -40,5 +40,16 @@ namespace VisualAGI.Tests
 		{
 			target.GetType().GetField(field, All).SetValue(target, value);
 		}
+
+		/// <summary>Reads a file as another program would while an editor still holds it open.</summary>
+		public static byte[] ReadShared(string path)
+		{
+			using (System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
+			{
+				byte[] data = new byte[stream.Length];
+				stream.Read(data, 0, data.Length);
+				return data;
+			}
+		}
 	}
 }

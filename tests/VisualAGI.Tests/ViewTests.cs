@@ -129,11 +129,11 @@ namespace VisualAGI.Tests
 
 				editor.Save();
 				Assert.False(editor.IsModified);
+				byte[] saved = Reach.ReadShared(file);
+				Assert.Equal(MirroredView.Length + 1, saved.Length);
+				// Row 0 is now red, red, black: no transparent tail left out.
+				Assert.Equal(new byte[] { 0x42, 0x01, 0x00 }, new[] { saved[15], saved[16], saved[17] });
 			}
-			byte[] saved = File.ReadAllBytes(file);
-			Assert.Equal(MirroredView.Length + 1, saved.Length);
-			// Row 0 is now red, red, black: no transparent tail left out.
-			Assert.Equal(new byte[] { 0x42, 0x01, 0x00 }, new[] { saved[15], saved[16], saved[17] });
 			File.Delete(file);
 		}
 

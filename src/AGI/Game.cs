@@ -56,10 +56,6 @@ namespace AGI
 		private int index;
 		private ResourceArray pictures = new ResourceArray(), views = new ResourceArray(), sounds = new ResourceArray(), logics = new ResourceArray();
 
-		public Volume()
-		{
-		}
-
 		/// <summary>
 		/// The n of VOL.n, given when the volume is added to a game.
 		/// </summary>

@@ -250,13 +250,15 @@ namespace VisualAGI
 
 		/// <summary>
 		/// Copies the current bounds into both the static fields and the settings, and Save
-		/// persists them so the next Form_Load restores them.
+		/// persists them so the next Form_Load restores them. A minimized window's own bounds lie
+		/// off screen, so it keeps the bounds it is restored to.
 		/// </summary>
 		private void VisualAGI_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			mainFormLocation = this.Location;
+			Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+			mainFormLocation = bounds.Location;
 			Properties.Settings.Default.mainFormLocation = mainFormLocation;
-			mainFormSize = this.Size;
+			mainFormSize = bounds.Size;
 			Properties.Settings.Default.mainFormSize = mainFormSize;
 			Properties.Settings.Default.Save();
 		}
@@ -369,8 +371,8 @@ namespace VisualAGI
 
 		private void fileMenuNew_Click(object sender, System.EventArgs e)
 		{
-			// Recomputed each time the New submenu is clicked, so the Volume entry appears only
-			// while a game is open.
+			// Recomputed each time the New submenu opens, clicked or hovered, so the Volume entry
+			// appears only while a game is open.
 			fileMenuNewVolume.Visible = theGame != null;
 		}
 
@@ -447,11 +449,12 @@ namespace VisualAGI
 			// and its answer replaces FilterIndex so the switch below can pick an editor.
 			if(dialog.FilterIndex == 5)
 			{
-				OpenAsDialog openDialog = new OpenAsDialog();
-
-				if(openDialog.ShowDialog() != DialogResult.OK)
-					return;
-				dialog.FilterIndex = openDialog.GetFilterIndex;
+				using(OpenAsDialog openDialog = new OpenAsDialog())
+				{
+					if(openDialog.ShowDialog() != DialogResult.OK)
+						return;
+					dialog.FilterIndex = openDialog.GetFilterIndex;
+				}
 			}
 
 			// Only indices 1 and 2 have editors; any other index reaches the default branch, whose
@@ -575,7 +578,7 @@ namespace VisualAGI
 				TreeNode nodeToDelete = resourceTreeView.SelectedNode;
 				// A volume's Tag was set by AddVolume, so the node and model object found here
 				// always belong together.
-				if(nodeToDelete.Tag is AGI.Volume)
+				if(nodeToDelete != null && nodeToDelete.Tag is AGI.Volume)
 				{
 					AGI.Volume volumeToDelete = (AGI.Volume)nodeToDelete.Tag;
 					if(DialogResult.Yes == MessageBox.Show(this,
@@ -592,7 +595,7 @@ namespace VisualAGI
 				}
 				// A separate test rather than else: after a volume is deleted its Tag is still the
 				// volume, so this test fails and no second dialog appears.
-				if(nodeToDelete.Tag is AGI.Resource)
+				if(nodeToDelete != null && nodeToDelete.Tag is AGI.Resource)
 				{
 					AGI.Resource resourceToDelete = (AGI.Resource)nodeToDelete.Tag;
 					if(DialogResult.Yes == MessageBox.Show(this,
@@ -683,9 +686,8 @@ namespace VisualAGI
 
 		private void helpMenuAbout_Click(object sender, System.EventArgs e)
 		{
-			AGI.About	aboutDialog = new AGI.About();
-
-			aboutDialog.ShowDialog();
+			using(AGI.About	aboutDialog = new AGI.About())
+				aboutDialog.ShowDialog();
 		}
 
 		/// <summary>
@@ -694,8 +696,8 @@ namespace VisualAGI
 		/// </summary>
 		private void resourceTreeView_DoubleClick(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Debug.Assert(resourceTreeView.SelectedNode != null);
-			if(resourceTreeView.SelectedNode.Tag != null)
+			// An empty tree, as after a failed open, has no node to open.
+			if(resourceTreeView.SelectedNode != null && resourceTreeView.SelectedNode.Tag != null)
 			{
 				if(resourceTreeView.SelectedNode.Tag is AGI.Resource)
 				{
@@ -710,7 +712,7 @@ namespace VisualAGI
 		/// </summary>
 		protected void RebuildTreeView()
 		{
-			fileMenuCloseProject.Enabled = theGame != null;
+			fileMenuCloseProject.Enabled = gameMenuBuild.Enabled = theGame != null;
 			resourceTreeView.Nodes.Clear();
 			// With no game open, the tree is left empty.
 			if(theGame == null)
@@ -1199,7 +1201,7 @@ namespace VisualAGI
 			// 
 			// helpProvider
 			// 
-			this.helpProvider.HelpNamespace = "E:\\Programming Projects\\Visual AGI\\Help\\VISUAL AGI.HLP";
+			this.helpProvider.HelpNamespace = System.IO.Path.Combine(Application.StartupPath, "Help", "VISUAL AGI.HLP");
 			// 
 			// menubar
 			// 
@@ -1333,7 +1335,7 @@ namespace VisualAGI
 			this.fileMenuNew.ShowShortcutKeys = false;
 			this.fileMenuNew.Size = new System.Drawing.Size(187, 22);
 			this.fileMenuNew.Text = "&New Resource";
-			this.fileMenuNew.Click += new System.EventHandler(this.fileMenuNew_Click);
+			this.fileMenuNew.DropDownOpening += new System.EventHandler(this.fileMenuNew_Click);
 			// 
 			// fileMenuNewVolume
 			// 
@@ -1986,6 +1988,7 @@ namespace VisualAGI
 			// 
 			// gameMenuBuild
 			// 
+			this.gameMenuBuild.Enabled = false;
 			this.gameMenuBuild.Name = "gameMenuBuild";
 			this.gameMenuBuild.Size = new System.Drawing.Size(208, 22);
 			this.gameMenuBuild.Text = "&Rebuild All";

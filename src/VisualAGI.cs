@@ -269,11 +269,13 @@ namespace VisualAGI
 		private void Form_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// The statics are updated first and then copied into settings. Without the Save call,
-			// the values would last only for this process.
-			VisualAGI.mainFormLocation = this.Location;
+			// the values would last only for this process. A minimized window's own bounds lie off
+			// screen, so it keeps the bounds it is restored to.
+			System.Drawing.Rectangle bounds = this.WindowState == System.Windows.Forms.FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+			VisualAGI.mainFormLocation = bounds.Location;
 			Properties.Settings.Default.mainFormLocation = VisualAGI.mainFormLocation;
 
-			VisualAGI.mainFormSize = this.Size;
+			VisualAGI.mainFormSize = bounds.Size;
 			Properties.Settings.Default.mainFormSize = VisualAGI.mainFormSize;
 			
 			Properties.Settings.Default.Save();
@@ -464,12 +466,14 @@ namespace VisualAGI
 			// type makes the switch below treat the file as case 2.
 			if(dlg.FilterIndex == 5)
 			{
-				OpenAsDialog dlg2 = new OpenAsDialog();
-				DialogResult result2 = dlg2.ShowDialog();
-				if(result2 != DialogResult.OK)
-					return;
+				using(OpenAsDialog dlg2 = new OpenAsDialog())
+				{
+					DialogResult result2 = dlg2.ShowDialog();
+					if(result2 != DialogResult.OK)
+						return;
 
-				dlg.FilterIndex = dlg2.GetFilterIndex;
+					dlg.FilterIndex = dlg2.GetFilterIndex;
+				}
 			}
 
 			// Only pictures (1) and views (2) have editors. Sounds (3) and logics (4) reach
@@ -597,12 +601,11 @@ namespace VisualAGI
 			// is removed from the game. Otherwise the active editor's own Delete runs.
 			if(this.resourceTreeView.Focused)
 			{
-				// Assumes a node is selected. If SelectedNode is null, reading Tag throws
-				// NullReferenceException.
+				// With no node selected, as in an empty tree, nothing is deleted.
 				TreeNode node = this.resourceTreeView.SelectedNode;
 				// The game root and the category nodes match neither type test, so Delete on them
 				// does nothing.
-				if(node.Tag is AGI.Volume)
+				if(node != null && node.Tag is AGI.Volume)
 				{
 					AGI.Volume v = (AGI.Volume)node.Tag;
 					if(DialogResult.Yes == MessageBox.Show(this,
@@ -616,7 +619,7 @@ namespace VisualAGI
 						this.theGame.IsModified = true;
 					}
 				}
-				if(node.Tag is AGI.Resource)
+				if(node != null && node.Tag is AGI.Resource)
 				{
 					AGI.Resource r = (AGI.Resource)node.Tag;
 					if(DialogResult.Yes == MessageBox.Show(this,
@@ -718,18 +721,17 @@ namespace VisualAGI
 		private void helpMenuAbout_Click(object sender, System.EventArgs e)
 		{
 			// Shown modally; the main window is blocked until the dialog closes.
-			AGI.About about = new AGI.About();
-			about.ShowDialog();
+			using(AGI.About about = new AGI.About())
+				about.ShowDialog();
 		}
 
 		#endregion
 
         private void resourceTreeView_DoubleClick(object sender, System.EventArgs e)
         {
-            Debug.Assert(this.resourceTreeView.SelectedNode != null);
             // Only leaf nodes tagged with AGI.Resource open an editor. Game, volume and category
-            // nodes are ignored here.
-            if (this.resourceTreeView.SelectedNode.Tag != null)
+            // nodes are ignored here, and so is an empty tree, as after a failed open.
+            if (this.resourceTreeView.SelectedNode != null && this.resourceTreeView.SelectedNode.Tag != null)
             {
                 if (this.resourceTreeView.SelectedNode.Tag is AGI.Resource)
                 {
@@ -1194,6 +1196,7 @@ namespace VisualAGI
             // 
             resources.ApplyResources(this.fileMenuCloseProject, "fileMenuCloseProject");
             this.fileMenuCloseProject.Name = "fileMenuCloseProject";
+            this.fileMenuCloseProject.Click += new System.EventHandler(this.fileMenuCloseProject_Click);
             // 
             // fileMenuSeparator1
             // 
@@ -1292,6 +1295,7 @@ namespace VisualAGI
             // 
             resources.ApplyResources(this.fileMenuCloseResource, "fileMenuCloseResource");
             this.fileMenuCloseResource.Name = "fileMenuCloseResource";
+            this.fileMenuCloseResource.Click += new System.EventHandler(this.fileMenuCloseMDIChild_Click);
             // 
             // fileMenuAddsciAudioFile
             // 

@@ -131,6 +131,7 @@ namespace VisualAGI.Tests
 				Reach.Set(main, "theGame", game);
 				Reach.Call(main, "RebuildTreeView");
 				Assert.True(Reach.Field<ToolStripMenuItem>(main, "fileMenuCloseProject").Enabled);
+				Assert.True(Reach.Field<ToolStripMenuItem>(main, "gameMenuBuild").Enabled);
 				TreeNode volume = Reach.Field<TreeView>(main, "resourceTreeView").Nodes[0].Nodes[0];
 				Assert.Equal("vol.0", volume.Text);
 				TreeNode pictures = Array.Find(volume.Nodes.Cast<TreeNode>().ToArray(), node => node.Text == "Pictures");
@@ -151,6 +152,7 @@ namespace VisualAGI.Tests
 				Reach.Click(main, "fileMenuCloseProject_Click");
 				Assert.Empty(Reach.Field<TreeView>(main, "resourceTreeView").Nodes);
 				Assert.False(Reach.Field<ToolStripMenuItem>(main, "fileMenuCloseProject").Enabled);
+				Assert.False(Reach.Field<ToolStripMenuItem>(main, "gameMenuBuild").Enabled);
 			}
 		}
 	}

@@ -37,6 +37,36 @@ namespace VisualAGI.Tests
 		}
 
 		[Fact]
+		public void WithoutAGameItsCommandsAreOffAndTheEmptyTreeIgnoresClicks()
+		{
+			using (MainFrm main = new MainFrm())
+			{
+				main.Show();
+				Assert.False(Reach.Field<ToolStripMenuItem>(main, "gameMenuBuild").Enabled);
+				// Hovering opens the New submenu without clicking it.
+				main.fileMenu.ShowDropDown();
+				Reach.Field<ToolStripMenuItem>(main, "fileMenuNew").ShowDropDown();
+				Assert.False(Reach.Field<ToolStripMenuItem>(main, "fileMenuNewVolume").Available);
+				main.fileMenu.HideDropDown();
+
+				// As after a failed open: the tree is shown, empty and focused.
+				TreeView tree = Reach.Field<TreeView>(main, "resourceTreeView");
+				tree.Show();
+				main.ActiveControl = tree;
+				Reach.Click(main, "resourceTreeView_DoubleClick");
+				Reach.Click(main, "editMenuDelete_Click");
+				Assert.Empty(main.MdiChildren);
+			}
+		}
+
+		[Fact]
+		public void HelpIsLookedForBesideTheProgram()
+		{
+			using (MainFrm main = new MainFrm())
+				Assert.StartsWith(Application.StartupPath, Reach.Field<HelpProvider>(main, "helpProvider").HelpNamespace);
+		}
+
+		[Fact]
 		public void OpenAsDialogAnswersInTheFilterOrder()
 		{
 			using (OpenAsDialog dialog = new OpenAsDialog())

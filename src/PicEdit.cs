@@ -1253,13 +1253,13 @@ namespace VisualAGI {
 
         /// <summary>
         /// Turns a mouse position on an edit panel into picture coordinates: strip the border,
-        /// remove the scroll offset, divide by the zoom, then clamp into the picture. At 4x2 with
+        /// remove that panel's scroll offset, divide by the zoom, then clamp into the picture. At 4x2 with
         /// no scrolling, panel point (44, 24) becomes (40, 20) and then picture point (10, 10).
         /// Points in the border clamp to 0.
         /// </summary>
-        private Point ClientToAGIPoint(Point clientPoint) {
+        private Point ClientToAGIPoint(Panel panel, Point clientPoint) {
             clientPoint.Offset(-(int)penBounds.Width, -(int)penBounds.Width);
-            Point oldLastMousePoint = new Point((clientPoint.X - panelVisual.AutoScrollPosition.X) / zoomFactorEdit.Width, (clientPoint.Y - panelVisual.AutoScrollPosition.Y) / zoomFactorEdit.Height);
+            Point oldLastMousePoint = new Point((clientPoint.X - panel.AutoScrollPosition.X) / zoomFactorEdit.Width, (clientPoint.Y - panel.AutoScrollPosition.Y) / zoomFactorEdit.Height);
             if (oldLastMousePoint.X < 0) oldLastMousePoint.X = 0;
             if (oldLastMousePoint.Y < 0) oldLastMousePoint.Y = 0;
             if (oldLastMousePoint.X > AGI.Drawing.Picture.ClientRect.Right) oldLastMousePoint.X = AGI.Drawing.Picture.ClientRect.Right;
@@ -1287,7 +1287,7 @@ namespace VisualAGI {
         /// </summary>
         private void ProcessMouseUp(Panel panel, MouseEventArgs mouseEvent) {
             Point clientLocation = new Point(mouseEvent.X, mouseEvent.Y);
-            Point agiLocation = ClientToAGIPoint(clientLocation);
+            Point agiLocation = ClientToAGIPoint(panel, clientLocation);
             // Hit testing uses the rectangles recorded by the last paint, so the index refers to
             // the current command's PointList.
             int controlPointNumber = TestHitPoint(panel, clientLocation);
@@ -1354,7 +1354,7 @@ namespace VisualAGI {
         /// </summary>
         private void ProcessMouseDown(Panel panel, MouseEventArgs mouseEvent) {
             Point clientLocation = new Point(mouseEvent.X, mouseEvent.Y);
-            Point agiLocation = ClientToAGIPoint(clientLocation);
+            Point agiLocation = ClientToAGIPoint(panel, clientLocation);
             int controlPointNumber = TestHitPoint(panel, clientLocation);
             // The location and hit test above are computed for every button but used only for the
             // left one.
@@ -1435,7 +1435,7 @@ namespace VisualAGI {
         /// </summary>
         private void ProcessMouseMove(Panel panel, MouseEventArgs mouseEvent) {
             Point clientLocation = new Point(mouseEvent.X, mouseEvent.Y);
-            Point agiLocation = ClientToAGIPoint(clientLocation);
+            Point agiLocation = ClientToAGIPoint(panel, clientLocation);
             int controlPointNumber = TestHitPoint(panel, clientLocation);
 
             // With Snap on, the location is replaced by the hovered control point's position.
@@ -1879,10 +1879,11 @@ namespace VisualAGI {
                     break;
                 case 2: // Image file type
                     try {
-                        Image background = Image.FromFile(openFileDialog.FileName);
                         // Resampling to the picture dimensions lets the paint methods draw the
-                        // image unscaled under the same transform as the picture.
-                        imageBackground = new Bitmap(background, AGI.Resource.Picture.Size);
+                        // image unscaled under the same transform as the picture; the file's own
+                        // image is then released.
+                        using (Image background = Image.FromFile(openFileDialog.FileName))
+                            imageBackground = new Bitmap(background, AGI.Resource.Picture.Size);
                     } catch (Exception e) {
                         MessageBox.Show(String.Format("Could not read {0} because: {1}", openFileDialog.FileName, e.Message));
                         return;
@@ -1920,15 +1921,18 @@ namespace VisualAGI {
                 currentFile = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
                 data = new byte[currentFile.Length];
                 currentFile.Read(data, 0, data.Length);
-            } catch (IOException e) {
+            } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException) {
+                // A file without write access, such as a read-only one, is refused here too.
                 MessageBox.Show(String.Format("Could not read {0} because:\n\n{1}", fileName, e.Message));
                 return false;
             }
             try {
-                // A decoding failure leaves the previous picture in place. The message shows the
-                // inner exception as detail when there is one.
+                // A decoding failure leaves the previous picture in place and releases the file.
+                // The message shows the inner exception as detail when there is one.
                 agiPicture = new AGI.Resource.Picture(data);
             } catch (Exception e) {
+                currentFile.Close();
+                currentFile = null;
                 MessageBox.Show(String.Format("Could not decode {0}.\n\nCause:\n{1}\n\nDetail:\n{2}", fileName, e.Message, e.InnerException==null?"No detail available":e.InnerException.Message ));
                 return false;
             }
@@ -1966,11 +1970,14 @@ namespace VisualAGI {
                 case 1:
                     // The previous backing file is released before the new one becomes the save
                     // target.
+                    string previousFile = currentFile != null ? currentFile.Name : null;
                     if (currentFile != null) currentFile.Close();
                     try {
                         currentFile = new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.ReadWrite, FileShare.Read);
                     } catch (Exception e) {
                         DisplaySaveError(e.Message);
+                        // The file it had stays the one that Save writes.
+                        currentFile = previousFile != null ? new FileStream(previousFile, FileMode.Open, FileAccess.ReadWrite, FileShare.Read) : null;
                         return;
                     }
                     Save();
@@ -2102,6 +2109,12 @@ namespace VisualAGI {
                     agiPicture.RemoveCommand(trackBarCommand.Value -= 1);
                 if (currentCommand != null && currentCommand is AGI.Resource.Picture.Command.VisualColor) {
                     ((AGI.Resource.Picture.Command.VisualColor)currentCommand).Color = (AGI.Color)(byte)(item.Index - 1);
+                    // A disable command removed above leaves the stack one shorter; the changed
+                    // colour is an edit and shows at once.
+                    agiPicture.IsModified = true;
+                    trackBarCommand.Maximum = agiPicture.CommandStack.Count;
+                    DrawScreens(false);
+                    UpdateSelectedScreen(true);
                     return;
                 }
                 // Item 1 is palette entry 0, so Yellow at item 15 becomes colour 14.
@@ -2139,6 +2152,12 @@ namespace VisualAGI {
                 // Same command again... update the data
                 if (currentCommand != null && currentCommand is AGI.Resource.Picture.Command.PriorityColor) {
                     ((AGI.Resource.Picture.Command.PriorityColor)currentCommand).Color = (AGI.Color)(byte)(item.Index - 1);
+                    // A disable command removed above leaves the stack one shorter; the changed
+                    // colour is an edit and shows at once.
+                    agiPicture.IsModified = true;
+                    trackBarCommand.Maximum = agiPicture.CommandStack.Count;
+                    DrawScreens(false);
+                    UpdateSelectedScreen(true);
                     return;
                 }
                 currentCommand = new AGI.Resource.Picture.Command.PriorityColor(new AGI.Color((byte)(item.Index - 1)));
@@ -2208,6 +2227,8 @@ namespace VisualAGI {
         /// Deletes the current command, or the selected points, whichever is pertinant.
         /// </summary>
         public override void Delete() {
+            // At slider position 0 there is no current command to delete from.
+            if (currentCommand == null) return;
             // Find out if the operation will destroy the current command
             if (selectedControlPoints.Count < currentCommand.PointList.Count) {
                 // Removes the selected points, walking the selection list from its end.
@@ -2223,20 +2244,21 @@ namespace VisualAGI {
                 return;
             }
             // Removing the command steps the slider back one, so the previous command becomes
-            // current. When Value already equals the new Maximum, the screens are redrawn
-            // directly. Example: deleting index 4 of 10 with Value 5 leaves Maximum 9 and moves
-            // Value to 4.
+            // current. When lowering Maximum has already moved Value there, the screens are
+            // redrawn directly. Example: deleting index 4 of 10 with Value 5 leaves Maximum 9 and
+            // moves Value to 4.
             agiPicture.RemoveCommand(currentCommand);
             currentCommand = null;
             selectedControlPoints.Clear();
+            int previous = trackBarCommand.Value - 1;
             trackBarCommand.Maximum = agiPicture.CommandStack.Count;
-            if (trackBarCommand.Value == trackBarCommand.Maximum) {
+            if (trackBarCommand.Value == previous) {
                 DrawScreens(false);
                 UpdateSelectedScreen(false);
                 return;
             }
             if (trackBarCommand.Value > 0)
-                trackBarCommand.Value -= 1;
+                trackBarCommand.Value = previous;
         }
         #endregion
 
@@ -2272,14 +2294,15 @@ namespace VisualAGI {
             agiPicture.RemoveCommand(currentCommand);
             currentCommand = null;
             selectedControlPoints.Clear();
+            int previous = trackBarCommand.Value - 1;
             trackBarCommand.Maximum = agiPicture.CommandStack.Count;
-            if (trackBarCommand.Value == trackBarCommand.Maximum) {
+            if (trackBarCommand.Value == previous) {
                 DrawScreens(false);
                 UpdateSelectedScreen(false);
                 return;
             }
             if (trackBarCommand.Value > 0)
-                trackBarCommand.Value -= 1;
+                trackBarCommand.Value = previous;
         }
 
         /// <summary>
@@ -2325,7 +2348,12 @@ namespace VisualAGI {
                     e.Cancel = true;
                     return;
                 }
-                if (result == DialogResult.Yes) Save();
+                // An untitled picture has no file yet, so Yes asks for one, and the window stays
+                // open until the picture is saved.
+                if (result == DialogResult.Yes && currentFile == null && Text.StartsWith("Untitled")) {
+                    SaveAs();
+                    e.Cancel = IsModified;
+                } else if (result == DialogResult.Yes) Save();
             }
         }
 
@@ -2362,8 +2390,10 @@ namespace VisualAGI {
             // pixel's block. In the example the horizontal line is 2 pixels wide at y 166, and the
             // vertical line is 4 pixels wide at x 84.
             e.Graphics.TranslateTransform(zoomFactorZoom.Width / 2, zoomFactorZoom.Height / 2);
-            e.Graphics.DrawLine(new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Height / 2), -zoomFactorZoom.Width / 2, blocks.Height / 2 * zoomFactorZoom.Height, tabPageVisualZoom.ClientRectangle.Width, blocks.Height / 2 * zoomFactorZoom.Height);
-            e.Graphics.DrawLine(new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Width / 2), blocks.Width / 2 * zoomFactorZoom.Width, -zoomFactorZoom.Height / 2, blocks.Width / 2 * zoomFactorZoom.Width, tabPageVisualZoom.ClientRectangle.Height);
+            using (Pen crosshair = new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Height / 2))
+                e.Graphics.DrawLine(crosshair, -zoomFactorZoom.Width / 2, blocks.Height / 2 * zoomFactorZoom.Height, tabPageVisualZoom.ClientRectangle.Width, blocks.Height / 2 * zoomFactorZoom.Height);
+            using (Pen crosshair = new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Width / 2))
+                e.Graphics.DrawLine(crosshair, blocks.Width / 2 * zoomFactorZoom.Width, -zoomFactorZoom.Height / 2, blocks.Width / 2 * zoomFactorZoom.Width, tabPageVisualZoom.ClientRectangle.Height);
         }
         #endregion
 
@@ -2395,8 +2425,10 @@ namespace VisualAGI {
 
             e.Graphics.ResetTransform();
             e.Graphics.TranslateTransform(zoomFactorZoom.Width / 2, zoomFactorZoom.Height / 2);
-            e.Graphics.DrawLine(new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Height / 2), -zoomFactorZoom.Width / 2, blocks.Height / 2 * zoomFactorZoom.Height, panelPriorityZoom.ClientRectangle.Width, blocks.Height / 2 * zoomFactorZoom.Height);
-            e.Graphics.DrawLine(new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Width / 2), blocks.Width / 2 * zoomFactorZoom.Width, -zoomFactorZoom.Height / 2, blocks.Width / 2 * zoomFactorZoom.Width, panelPriorityZoom.ClientRectangle.Height);
+            using (Pen crosshair = new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Height / 2))
+                e.Graphics.DrawLine(crosshair, -zoomFactorZoom.Width / 2, blocks.Height / 2 * zoomFactorZoom.Height, panelPriorityZoom.ClientRectangle.Width, blocks.Height / 2 * zoomFactorZoom.Height);
+            using (Pen crosshair = new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Width / 2))
+                e.Graphics.DrawLine(crosshair, blocks.Width / 2 * zoomFactorZoom.Width, -zoomFactorZoom.Height / 2, blocks.Width / 2 * zoomFactorZoom.Width, panelPriorityZoom.ClientRectangle.Height);
         }
         #endregion
 
@@ -2423,8 +2455,10 @@ namespace VisualAGI {
 
             e.Graphics.ResetTransform();
             e.Graphics.TranslateTransform(zoomFactorZoom.Width / 2, zoomFactorZoom.Height / 2);
-            e.Graphics.DrawLine(new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Height / 2), -zoomFactorZoom.Width / 2, blocks.Height / 2 * zoomFactorZoom.Height, panelBGZoom.ClientRectangle.Width, blocks.Height / 2 * zoomFactorZoom.Height);
-            e.Graphics.DrawLine(new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Width / 2), blocks.Width / 2 * zoomFactorZoom.Width, -zoomFactorZoom.Height / 2, blocks.Width / 2 * zoomFactorZoom.Width, panelBGZoom.ClientRectangle.Height);
+            using (Pen crosshair = new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Height / 2))
+                e.Graphics.DrawLine(crosshair, -zoomFactorZoom.Width / 2, blocks.Height / 2 * zoomFactorZoom.Height, panelBGZoom.ClientRectangle.Width, blocks.Height / 2 * zoomFactorZoom.Height);
+            using (Pen crosshair = new Pen(System.Drawing.Color.FromArgb(128, 0, 0, 0), zoomFactorZoom.Width / 2))
+                e.Graphics.DrawLine(crosshair, blocks.Width / 2 * zoomFactorZoom.Width, -zoomFactorZoom.Height / 2, blocks.Width / 2 * zoomFactorZoom.Width, panelBGZoom.ClientRectangle.Height);
         }
         #endregion
 

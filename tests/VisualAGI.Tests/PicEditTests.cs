@@ -75,5 +75,59 @@ namespace VisualAGI.Tests
 			}
 			File.Delete(file);
 		}
+
+		[Fact]
+		public void ColourPicksOnAColourCommandChangeItWhereItStands()
+		{
+			// Visual colour 1, visual off, priority colour 3.
+			string file = Path.GetTempFileName();
+			File.WriteAllBytes(file, new byte[] { 0xF0, 0x01, 0xF1, 0xF2, 0x03, 0xFF });
+			using (PicEdit editor = new PicEdit())
+			{
+				Assert.True(editor.Open(file));
+				editor.Show();
+				TrackBar slider = Reach.Field<TrackBar>(editor, "trackBarCommand");
+				AGI.Resource.Picture picture = Reach.Field<AGI.Resource.Picture>(editor, "agiPicture");
+
+				// The priority colour is current: a priority pick changes its colour.
+				MenuItem priority4 = Reach.Field<ContextMenu>(editor, "contextMenuPColorDrop").MenuItems[5];
+				Reach.Call(editor, "ClickPColorDrop", priority4, EventArgs.Empty);
+				Assert.Equal(4, ((AGI.Resource.Picture.Command.PriorityColor)picture.CommandStack[2]).Color.ColorIndex);
+				Assert.True(editor.IsModified);
+				editor.Save();
+
+				// Visual off after a visual colour: a visual pick drops the off and changes that colour.
+				slider.Value = 2;
+				MenuItem green = Reach.Field<ContextMenu>(editor, "contextMenuVColorDrop").MenuItems[3];
+				Reach.Call(editor, "ClickVColorDrop", green, EventArgs.Empty);
+				Assert.Equal(2, picture.CommandStack.Count);
+				Assert.Equal(2, ((AGI.Resource.Picture.Command.VisualColor)picture.CommandStack[0]).Color.ColorIndex);
+				Assert.Equal(2, slider.Maximum);
+				Assert.Equal("1/2", Reach.Field<StatusBarPanel>(editor, "statusBarPanelSP").Text);
+				editor.Save();
+				Reach.Call(editor, "ClickVColorDrop", green.Parent.MenuItems[5], EventArgs.Empty);
+				Assert.True(editor.IsModified);
+
+				// With no command current, Delete has nothing to delete.
+				slider.Value = 0;
+				editor.Delete();
+				Assert.Equal(2, picture.CommandStack.Count);
+
+				// The priority panel, scrolled on its own, fills where it shows the picture.
+				Reach.Click(editor, "menuItemToolsZoom4x_Click");
+				Reach.Field<TabControl>(editor, "tabControlDraw").SelectedTab = Reach.Field<TabPage>(editor, "tabPagePriority");
+				Panel panel = Reach.Field<Panel>(editor, "panelPriority");
+				panel.AutoScrollPosition = new Point(0, 100);
+				Assert.True(panel.AutoScrollPosition.Y < 0);
+				Reach.Field<ToolBarButton>(editor, "toolBarButtonFill").Pushed = true;
+				Reach.Field<ToolBarButton>(editor, "toolBarButtonPointer").Pushed = false;
+				MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, 10 * 8 + 4, 10 * 4 + 4, 0);
+				Reach.Call(editor, "ProcessMouseDown", panel, args);
+				Reach.Call(editor, "ProcessMouseUp", panel, args);
+				AGI.Resource.Picture.Command fill = (AGI.Resource.Picture.Command)picture.CommandStack[0];
+				Assert.Equal(new Point(10, (40 - panel.AutoScrollPosition.Y) / 4), fill.PointList[0]);
+			}
+			File.Delete(file);
+		}
 	}
 }

@@ -253,6 +253,7 @@ namespace VisualAGI
 
 				// Draw the cel to our panel
 				e.Graphics.DrawImage(cel.Screen.Bitmap, rectangle, 0, 0, cel.Screen.Bitmap.Width, cel.Screen.Bitmap.Height, GraphicsUnit.Pixel, imageAttributes);
+				imageAttributes.Dispose();
 
 				// Check to see if we need to flip ourselves back
 				if (wasMirrored)
@@ -273,8 +274,7 @@ namespace VisualAGI
 
 		/// <summary>
 		/// Lays out the cels of the selected loop left to right, in the same way as the loop panel.
-		/// When there is no loop for selectedLoop, nothing is drawn and celRectangles keeps its old
-		/// contents.
+		/// When there is no loop for selectedLoop, the panel is left empty, with no cel to click.
 		/// </summary>
 		private void panelCels_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
@@ -283,11 +283,14 @@ namespace VisualAGI
 			// We are going to use the same Loop as selected in Loops
 			AGI.Resource.View.Loop loop = this.agiView.GetLoop(this.selectedLoop);
 
-			if (loop == null)
-				return;
-
 			// Clear the background
 			e.Graphics.Clear(SystemColors.Control);
+
+			// Clear our rectangles (We will repopulate it right away!)
+			this.celRectangles.Clear();
+
+			if (loop == null)
+				return;
 
 			// Change the rendering mode
 			e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
@@ -296,9 +299,6 @@ namespace VisualAGI
 			// Peform our translation on the graphics context
 			e.Graphics.TranslateTransform(panelCels.AutoScrollPosition.X, panelCels.AutoScrollPosition.Y);
 			e.Graphics.ScaleTransform(zoomPanels.Width, zoomPanels.Height);
-
-			// Clear our rectangles (We will repopulate it right away!)
-			this.celRectangles.Clear();
 
 			// Draw each cel
 			for (int x = celPadding, index = 0; index < loop.Cels.Count; index++)
@@ -328,6 +328,7 @@ namespace VisualAGI
 
 				// Draw the cel to our panel
 				e.Graphics.DrawImage(cel.Screen.Bitmap, rectangle, 0, 0, cel.Screen.Bitmap.Width, cel.Screen.Bitmap.Height, GraphicsUnit.Pixel, imageAttributes);
+				imageAttributes.Dispose();
 
 				// Check to see if we need to flip ourselves back
 				if (wasMirrored)
@@ -510,6 +511,8 @@ namespace VisualAGI
 			}
 			else
 			{
+				// With no loop there is no cel either.
+				this.SelectCel(-1);
 				this.statusBarPanelLoop.Text = "None";
 			}
 			
@@ -579,8 +582,9 @@ namespace VisualAGI
 		private void panelEdit_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// Removes the scroll offset and the border, then divides by the zoom: a press at
-			// (100,50) with no scrolling maps to cel pixel ((100-8)/16, (50-8)/8) = (5,5).
-			Point point = new Point((e.X - panelEdit.AutoScrollPosition.X - (int)penEditBounds.Width) / this.zoomEdit.Width, (e.Y - panelEdit.AutoScrollPosition.Y - (int)penEditBounds.Width) / this.zoomEdit.Height);
+			// (100,50) with no scrolling maps to cel pixel ((100-8)/16, (50-8)/8) = (5,5). Rounding
+			// down keeps a press in the left or top border outside the cel, at -1.
+			Point point = new Point((int)Math.Floor((e.X - panelEdit.AutoScrollPosition.X - penEditBounds.Width) / this.zoomEdit.Width), (int)Math.Floor((e.Y - panelEdit.AutoScrollPosition.Y - penEditBounds.Width) / this.zoomEdit.Height));
 
 			AGI.Resource.View.Cel cel = this.GetSelectedCel();
 			
@@ -612,7 +616,7 @@ namespace VisualAGI
 		{
 			// Uses the same mapping as MouseDown. The status bar shows this point even when the
 			// pointer is outside the cel.
-			Point point = new Point((e.X - panelEdit.AutoScrollPosition.X - (int)penEditBounds.Width) / this.zoomEdit.Width, (e.Y - panelEdit.AutoScrollPosition.Y - (int)penEditBounds.Width) / this.zoomEdit.Height);
+			Point point = new Point((int)Math.Floor((e.X - panelEdit.AutoScrollPosition.X - penEditBounds.Width) / this.zoomEdit.Width), (int)Math.Floor((e.Y - panelEdit.AutoScrollPosition.Y - penEditBounds.Width) / this.zoomEdit.Height));
 
 			this.statusBarPanelMouse.Text = point.ToString();
 
@@ -849,8 +853,9 @@ namespace VisualAGI
 				// a single byte array.
 				currentFile.Read(data, 0, data.Length);
 			}
-			catch (IOException exception)
+			catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException)
 			{
+				// A file without write access, such as a read-only one, is refused here too.
 				MessageBox.Show("Could not read " + fileName + " because:\n\n" + exception.Message);
 				return false;
 			}
@@ -858,11 +863,13 @@ namespace VisualAGI
 			try
 			{
 				// Decoding errors are shown with the inner exception's message when there is one.
-				// The window keeps its previous view when decoding fails.
+				// The window keeps its previous view when decoding fails, and releases the file.
 				agiView = new AGI.Resource.View(data);
 			}
 			catch (Exception exception)
 			{
+				currentFile.Close();
+				currentFile = null;
 				MessageBox.Show("Could not decode " + fileName + ".\n\nCause:\n" + exception.Message + "\n\nDetail:\n" + (exception.InnerException != null ? exception.InnerException.Message : "No detail available"));
 				return false;
 			}
@@ -908,7 +915,10 @@ namespace VisualAGI
 				{
 					// The old stream is closed before the new file is created with
 					// FileMode.Create, and then Save writes to the new stream. If creation fails,
-					// the error is shown and nothing is written.
+					// the error is shown, nothing is written, and the old file is opened again
+					// for later saves.
+					string previousFile = currentFile != null ? currentFile.Name : null;
+
 					if (currentFile != null)
 						currentFile.Close();
 					
@@ -919,6 +929,7 @@ namespace VisualAGI
 					catch (Exception exception)
 					{
 						DisplaySaveError(exception.Message);
+						currentFile = previousFile != null ? new FileStream(previousFile, FileMode.Open, FileAccess.ReadWrite, FileShare.Read) : null;
 						break;
 					}
 					
@@ -988,13 +999,16 @@ namespace VisualAGI
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Components are released only on an explicit dispose. Base disposal always runs.
+			// Components and the border pens are released only on an explicit dispose. Base disposal
+			// always runs.
 			if( disposing )
 			{
 				if (components != null) 
 				{
 					components.Dispose();
 				}
+				this.penPanelBounds.Dispose();
+				this.penEditBounds.Dispose();
 			}
 			base.Dispose( disposing );
 		}

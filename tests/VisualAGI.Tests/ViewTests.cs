@@ -162,5 +162,30 @@ namespace VisualAGI.Tests
 				editor.Close();
 			}
 		}
+
+		[Fact]
+		public void ClearingTheLoopSelectionLeavesNoCelToEdit()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllBytes(file, MirroredView);
+			using (ViewEdit editor = new ViewEdit())
+			{
+				Assert.True(editor.Open(file));
+				editor.Show();
+				Panel cels = Reach.Field<Panel>(editor, "panelCels");
+				cels.Refresh();
+				// A press on the loop panel's empty corner clears the loop selection.
+				Reach.Call(editor, "panelLoops_MouseDown", editor, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+				Assert.Equal(-1, Reach.Field<int>(editor, "selectedLoop"));
+				Reach.Click(editor, "menuItemCel_Popup");
+				Assert.False(Reach.Field<MenuItem>(editor, "menuItemCelDelete").Enabled);
+
+				// Where cel 0 was shown, the cel panel offers nothing.
+				cels.Refresh();
+				Reach.Call(editor, "panelCels_MouseDown", editor, new MouseEventArgs(MouseButtons.Left, 1, 5 * 4, 4 * 2, 0));
+				Assert.Equal(-1, Reach.Field<int>(editor, "selectedCel"));
+			}
+			File.Delete(file);
+		}
 	}
 }

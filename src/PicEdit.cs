@@ -1253,9 +1253,9 @@ namespace VisualAGI {
 
         /// <summary>
         /// Turns a mouse position on an edit panel into picture coordinates: strip the border,
-        /// remove that panel's scroll offset, divide by the zoom, then clamp into the picture. At 4x2 with
-        /// no scrolling, panel point (44, 24) becomes (40, 20) and then picture point (10, 10).
-        /// Points in the border clamp to 0.
+        /// remove that panel's scroll offset, divide by the zoom, then clamp into the picture. At
+        /// 4x2 with no scrolling, panel point (44, 24) becomes (40, 20) and then picture point
+        /// (10, 10). Points in the border clamp to 0.
         /// </summary>
         private Point ClientToAGIPoint(Panel panel, Point clientPoint) {
             clientPoint.Offset(-(int)penBounds.Width, -(int)penBounds.Width);

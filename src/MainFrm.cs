@@ -253,7 +253,7 @@ namespace VisualAGI
 		/// persists them so the next Form_Load restores them. A minimized window's own bounds lie
 		/// off screen, so it keeps the bounds it is restored to.
 		/// </summary>
-		private void VisualAGI_FormClosing(object sender, FormClosingEventArgs e)
+		private void Form_Closing(object sender, FormClosingEventArgs e)
 		{
 			Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
 			mainFormLocation = bounds.Location;
@@ -465,7 +465,7 @@ namespace VisualAGI
 					PicEdit picEdit = new PicEdit();
 					// Open reports failure by returning false; the editor is then disposed without
 					// ever being shown, so no empty child window remains.
-					if(picEdit.Open(dialog.FileName) == true)
+					if(picEdit.Open(dialog.FileName))
 					{
 						picEdit.MdiParent = this;
 						picEdit.Show();
@@ -525,19 +525,19 @@ namespace VisualAGI
 		}
 
 		/// <summary>
-		/// Casting through object compiles for any class, so a child that is not an MDIChildForm
-		/// throws InvalidCastException here at run time.
+		/// Every child this window opens is an MDIChildForm; any other child would throw
+		/// InvalidCastException here.
 		/// </summary>
 		private void fileMenuSave_Click(object sender, System.EventArgs e)
 		{
 			System.Diagnostics.Debug.Assert(this.ActiveMdiChild != null, "Expected a resource to save!", "The menu item should not be active without a resource opened!");
-			((MDIChildForm)(object)this.ActiveMdiChild).Save();
+			((MDIChildForm)this.ActiveMdiChild).Save();
 		}
 
 		private void fileMenuSaveAs_Click(object sender, System.EventArgs e)
 		{
 			System.Diagnostics.Debug.Assert(this.ActiveMdiChild != null, "Expected a resource to save!", "The menu item should not be active without a resource opened!");
-			((MDIChildForm)(object)this.ActiveMdiChild).SaveAs();
+			((MDIChildForm)this.ActiveMdiChild).SaveAs();
 		}
 
 		private void fileMenuSaveAll_Click(object sender, System.EventArgs e)
@@ -614,7 +614,7 @@ namespace VisualAGI
 			}
 			else if(this.ActiveMdiChild != null)
 			{
-				((MDIChildForm)(object)this.ActiveMdiChild).Delete();
+				((MDIChildForm)this.ActiveMdiChild).Delete();
 			}
 		}
 
@@ -701,7 +701,7 @@ namespace VisualAGI
 			{
 				if(resourceTreeView.SelectedNode.Tag is AGI.Resource)
 				{
-					OpenEditor(((AGI.Resource)resourceTreeView.SelectedNode.Tag));
+					OpenEditor((AGI.Resource)resourceTreeView.SelectedNode.Tag);
 				}
 
 			}
@@ -2281,7 +2281,7 @@ namespace VisualAGI
 			this.IsMdiContainer = true;
 			this.Name = "MainFrm";
 			this.Text = "Visual AGI";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.VisualAGI_FormClosing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Closing);
 			this.Load += new System.EventHandler(this.Form_Load);
 			this.MdiChildActivate += new System.EventHandler(this.MainFrm_MdiChildActivate);
 			this.statusbar.ResumeLayout(false);

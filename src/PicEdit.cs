@@ -81,7 +81,7 @@ namespace VisualAGI {
         private System.Windows.Forms.MenuItem menuItemColorWhite;
         private System.Windows.Forms.ContextMenu contextMenuVColorDrop;
         private System.Windows.Forms.ContextMenu contextMenuPColorDrop;
-        private System.Windows.Forms.MenuItem menuItem1;
+        private System.Windows.Forms.MenuItem menuItemPriOff;
         private System.Windows.Forms.StatusBarPanel statusBarPanelMouse;
         private System.Windows.Forms.SaveFileDialog saveFileDialog;
         private System.Windows.Forms.MenuItem menuItemToolsOptimize;
@@ -104,17 +104,17 @@ namespace VisualAGI {
         private System.Windows.Forms.MenuItem menuItemPri15;
         private System.Windows.Forms.MenuItem menuItemPri6;
         private System.Windows.Forms.MenuItem menuItemToolsSnap;
-        private System.Windows.Forms.MenuItem menuItem2;
+        private System.Windows.Forms.MenuItem menuItemToolsSeparator1;
         private System.Windows.Forms.MenuItem menuItemToolsBackground;
         private System.Windows.Forms.ToolBarButton toolBarButtonPointer;
-        private System.Windows.Forms.MenuItem menuItem4;
+        private System.Windows.Forms.MenuItem menuItemCommandSeparator;
         private System.Windows.Forms.ToolBarButton toolBarSeparator;
-        private System.Windows.Forms.MenuItem menuItem5;
+        private System.Windows.Forms.MenuItem menuItemToolsZoom;
         private System.Windows.Forms.MenuItem menuItemToolsZoom1x;
         private System.Windows.Forms.MenuItem menuItemToolsZoom2x;
         private System.Windows.Forms.MenuItem menuItemToolsZoom3x;
         private System.Windows.Forms.MenuItem menuItemToolsZoom4x;
-        private System.Windows.Forms.MenuItem menuItem9;
+        private System.Windows.Forms.MenuItem menuItemToolsSeparator2;
         private System.Windows.Forms.TabPage tabPageVisual;
         private System.Windows.Forms.TabPage tabPagePriority;
         private System.Windows.Forms.Splitter splitterZoom;
@@ -150,7 +150,7 @@ namespace VisualAGI {
         private System.Windows.Forms.MenuItem menuItemCommandAddPoint;
         private System.Windows.Forms.MenuItem menuItemCommandOptimize;
         private System.Windows.Forms.MenuItem menuItemFile;
-        private System.Windows.Forms.MenuItem menuItem3;
+        private System.Windows.Forms.MenuItem menuItemFileOpenBackground;
         private System.Windows.Forms.MenuItem menuItemTools;
         /// <summary>
         /// Hit rectangles of the current command's points, in unscrolled panel coordinates, rebuilt
@@ -228,18 +228,18 @@ namespace VisualAGI {
         	System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PicEdit));
         	this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
         	this.menuItemFile = new System.Windows.Forms.MenuItem();
-        	this.menuItem3 = new System.Windows.Forms.MenuItem();
+        	this.menuItemFileOpenBackground = new System.Windows.Forms.MenuItem();
         	this.menuItemCommand = new System.Windows.Forms.MenuItem();
         	this.menuItemCommandAddPoint = new System.Windows.Forms.MenuItem();
-        	this.menuItem4 = new System.Windows.Forms.MenuItem();
+        	this.menuItemCommandSeparator = new System.Windows.Forms.MenuItem();
         	this.menuItemCommandOptimize = new System.Windows.Forms.MenuItem();
         	this.menuItemTools = new System.Windows.Forms.MenuItem();
         	this.menuItemToolsOptimize = new System.Windows.Forms.MenuItem();
-        	this.menuItem2 = new System.Windows.Forms.MenuItem();
+        	this.menuItemToolsSeparator1 = new System.Windows.Forms.MenuItem();
         	this.menuItemToolsSnap = new System.Windows.Forms.MenuItem();
         	this.menuItemToolsBackground = new System.Windows.Forms.MenuItem();
-        	this.menuItem9 = new System.Windows.Forms.MenuItem();
-        	this.menuItem5 = new System.Windows.Forms.MenuItem();
+        	this.menuItemToolsSeparator2 = new System.Windows.Forms.MenuItem();
+        	this.menuItemToolsZoom = new System.Windows.Forms.MenuItem();
         	this.menuItemToolsZoom1x = new System.Windows.Forms.MenuItem();
         	this.menuItemToolsZoom2x = new System.Windows.Forms.MenuItem();
         	this.menuItemToolsZoom3x = new System.Windows.Forms.MenuItem();
@@ -290,7 +290,7 @@ namespace VisualAGI {
         	this.menuItemColorWhite = new System.Windows.Forms.MenuItem();
         	this.toolBarButtonPriorityDraw = new System.Windows.Forms.ToolBarButton();
         	this.contextMenuPColorDrop = new System.Windows.Forms.ContextMenu();
-        	this.menuItem1 = new System.Windows.Forms.MenuItem();
+        	this.menuItemPriOff = new System.Windows.Forms.MenuItem();
         	this.menuItemBarrierUncond = new System.Windows.Forms.MenuItem();
         	this.menuItemBarrierCond = new System.Windows.Forms.MenuItem();
         	this.menuItemBarrierAlarm = new System.Windows.Forms.MenuItem();
@@ -335,54 +335,54 @@ namespace VisualAGI {
         	// 
         	this.menuItemFile.Index = 0;
         	this.menuItemFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-        			this.menuItem3});
+        			this.menuItemFileOpenBackground});
         	this.menuItemFile.MergeType = System.Windows.Forms.MenuMerge.MergeItems;
         	this.menuItemFile.Text = "&File";
         	// 
-        	// menuItem3
+        	// menuItemFileOpenBackground
         	// 
-        	this.menuItem3.Index = 0;
-        	this.menuItem3.MergeOrder = 1;
-        	this.menuItem3.Text = "Open &Background...";
-        	this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
+        	this.menuItemFileOpenBackground.Index = 0;
+        	this.menuItemFileOpenBackground.MergeOrder = 1;
+        	this.menuItemFileOpenBackground.Text = "Open &Background...";
+        	this.menuItemFileOpenBackground.Click += new System.EventHandler(this.menuItemFileOpenBackground_Click);
         	// 
         	// menuItemCommand
         	// 
         	this.menuItemCommand.Index = 1;
         	this.menuItemCommand.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         			this.menuItemCommandAddPoint,
-        			this.menuItem4,
+        			this.menuItemCommandSeparator,
         			this.menuItemCommandOptimize});
         	this.menuItemCommand.Text = "Command";
-        	this.menuItemCommand.Popup += new System.EventHandler(this.menuItemEdit_Popup);
+        	this.menuItemCommand.Popup += new System.EventHandler(this.menuItemCommand_Popup);
         	// 
         	// menuItemCommandAddPoint
         	// 
         	this.menuItemCommandAddPoint.Index = 0;
         	this.menuItemCommandAddPoint.Text = "Add point";
-        	this.menuItemCommandAddPoint.Click += new System.EventHandler(this.menuItemEditAddPoint_Click);
+        	this.menuItemCommandAddPoint.Click += new System.EventHandler(this.menuItemCommandAddPoint_Click);
         	// 
-        	// menuItem4
+        	// menuItemCommandSeparator
         	// 
-        	this.menuItem4.Index = 1;
-        	this.menuItem4.Text = "-";
+        	this.menuItemCommandSeparator.Index = 1;
+        	this.menuItemCommandSeparator.Text = "-";
         	// 
         	// menuItemCommandOptimize
         	// 
         	this.menuItemCommandOptimize.Index = 2;
         	this.menuItemCommandOptimize.Text = "Optimize";
-        	this.menuItemCommandOptimize.Click += new System.EventHandler(this.menuItemEditOptimize_Click);
+        	this.menuItemCommandOptimize.Click += new System.EventHandler(this.menuItemCommandOptimize_Click);
         	// 
         	// menuItemTools
         	// 
         	this.menuItemTools.Index = 2;
         	this.menuItemTools.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         			this.menuItemToolsOptimize,
-        			this.menuItem2,
+        			this.menuItemToolsSeparator1,
         			this.menuItemToolsSnap,
         			this.menuItemToolsBackground,
-        			this.menuItem9,
-        			this.menuItem5});
+        			this.menuItemToolsSeparator2,
+        			this.menuItemToolsZoom});
         	this.menuItemTools.Text = "Tools";
         	// 
         	// menuItemToolsOptimize
@@ -391,10 +391,10 @@ namespace VisualAGI {
         	this.menuItemToolsOptimize.Text = "Optimize all";
         	this.menuItemToolsOptimize.Click += new System.EventHandler(this.menuItemToolsOptimize_Click);
         	// 
-        	// menuItem2
+        	// menuItemToolsSeparator1
         	// 
-        	this.menuItem2.Index = 1;
-        	this.menuItem2.Text = "-";
+        	this.menuItemToolsSeparator1.Index = 1;
+        	this.menuItemToolsSeparator1.Text = "-";
         	// 
         	// menuItemToolsSnap
         	// 
@@ -408,22 +408,22 @@ namespace VisualAGI {
         	this.menuItemToolsBackground.Enabled = false;
         	this.menuItemToolsBackground.Index = 3;
         	this.menuItemToolsBackground.Text = "Show background";
-        	this.menuItemToolsBackground.Click += new System.EventHandler(this.menuItemViewBackground_Click);
+        	this.menuItemToolsBackground.Click += new System.EventHandler(this.menuItemToolsBackground_Click);
         	// 
-        	// menuItem9
+        	// menuItemToolsSeparator2
         	// 
-        	this.menuItem9.Index = 4;
-        	this.menuItem9.Text = "-";
+        	this.menuItemToolsSeparator2.Index = 4;
+        	this.menuItemToolsSeparator2.Text = "-";
         	// 
-        	// menuItem5
+        	// menuItemToolsZoom
         	// 
-        	this.menuItem5.Index = 5;
-        	this.menuItem5.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+        	this.menuItemToolsZoom.Index = 5;
+        	this.menuItemToolsZoom.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
         			this.menuItemToolsZoom1x,
         			this.menuItemToolsZoom2x,
         			this.menuItemToolsZoom3x,
         			this.menuItemToolsZoom4x});
-        	this.menuItem5.Text = "Set zoom level";
+        	this.menuItemToolsZoom.Text = "Set zoom level";
         	// 
         	// menuItemToolsZoom1x
         	// 
@@ -838,7 +838,7 @@ namespace VisualAGI {
         	// contextMenuPColorDrop
         	// 
         	this.contextMenuPColorDrop.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-        			this.menuItem1,
+        			this.menuItemPriOff,
         			this.menuItemBarrierUncond,
         			this.menuItemBarrierCond,
         			this.menuItemBarrierAlarm,
@@ -856,11 +856,11 @@ namespace VisualAGI {
         			this.menuItemPri14,
         			this.menuItemPri15});
         	// 
-        	// menuItem1
+        	// menuItemPriOff
         	// 
-        	this.menuItem1.Checked = true;
-        	this.menuItem1.Index = 0;
-        	this.menuItem1.Text = "Off";
+        	this.menuItemPriOff.Checked = true;
+        	this.menuItemPriOff.Index = 0;
+        	this.menuItemPriOff.Text = "Off";
         	// 
         	// menuItemBarrierUncond
         	// 
@@ -1064,7 +1064,7 @@ namespace VisualAGI {
             imageListColorPos = imageListToolBar.Images.Count - 1;
             // Appends 16 solid 16x16 swatches after the existing images, one per palette entry, so
             // swatch i lands at imageListColorPos + i + 1.
-            for (int i = 0; i < 16; i++) {
+            for (int i = 0; i < AGI.Color.Palette.Length; i++) {
                 Bitmap image = new Bitmap(16, 16);
                 Graphics.FromImage(image).Clear(AGI.Color.Palette[i]);
                 imageListToolBar.Images.Add(image);
@@ -1259,12 +1259,12 @@ namespace VisualAGI {
         /// </summary>
         private Point ClientToAGIPoint(Panel panel, Point clientPoint) {
             clientPoint.Offset(-(int)penBounds.Width, -(int)penBounds.Width);
-            Point oldLastMousePoint = new Point((clientPoint.X - panel.AutoScrollPosition.X) / zoomFactorEdit.Width, (clientPoint.Y - panel.AutoScrollPosition.Y) / zoomFactorEdit.Height);
-            if (oldLastMousePoint.X < 0) oldLastMousePoint.X = 0;
-            if (oldLastMousePoint.Y < 0) oldLastMousePoint.Y = 0;
-            if (oldLastMousePoint.X > AGI.Drawing.Picture.ClientRect.Right) oldLastMousePoint.X = AGI.Drawing.Picture.ClientRect.Right;
-            if (oldLastMousePoint.Y > AGI.Drawing.Picture.ClientRect.Bottom) oldLastMousePoint.Y = AGI.Drawing.Picture.ClientRect.Bottom;
-            return oldLastMousePoint;
+            Point agiPoint = new Point((clientPoint.X - panel.AutoScrollPosition.X) / zoomFactorEdit.Width, (clientPoint.Y - panel.AutoScrollPosition.Y) / zoomFactorEdit.Height);
+            if (agiPoint.X < 0) agiPoint.X = 0;
+            if (agiPoint.Y < 0) agiPoint.Y = 0;
+            if (agiPoint.X > AGI.Drawing.Picture.ClientRect.Right) agiPoint.X = AGI.Drawing.Picture.ClientRect.Right;
+            if (agiPoint.Y > AGI.Drawing.Picture.ClientRect.Bottom) agiPoint.Y = AGI.Drawing.Picture.ClientRect.Bottom;
+            return agiPoint;
         }
 
         /// <summary>
@@ -1333,7 +1333,7 @@ namespace VisualAGI {
                         selectedControlPoints.Add(controlPointNumber);
                     }
                     // Should update the edit menu to match the location
-                    UpdateMenuEdit();
+                    UpdateMenuCommand();
                     contextMenuEdit.Show(panel, clientLocation);
                 }
             }
@@ -1537,7 +1537,7 @@ namespace VisualAGI {
                 UpdateCurrentCommand();
                 panel.Invalidate();
             }
-            statusBarPanelMouse.Text = String.Format("{0}", agiLocation.ToString());
+            statusBarPanelMouse.Text = agiLocation.ToString();
             // Crosshair for the drawing tools, the move cursor over points or while dragging, and
             // the arrow otherwise.
             if (toolBarButtonLine.Pushed || toolBarButtonFill.Pushed)
@@ -1800,7 +1800,7 @@ namespace VisualAGI {
                 e.Graphics.DrawImageUnscaled(imageBackground, 0, 0);
                 // With a background showing, AGI white pixels in the visual bitmap are keyed out
                 // so the traced image shows through them.
-                imageAttr.SetColorKey((System.Drawing.Color)AGI.Color.White, (System.Drawing.Color)AGI.Color.White);
+                imageAttr.SetColorKey(AGI.Color.White, AGI.Color.White);
             }
 
             e.Graphics.DrawImage(agiPicture.Screen.VisualBitmap, new Rectangle(0, 0, agiPicture.Screen.VisualBitmap.Width, agiPicture.Screen.VisualBitmap.Height), 0, 0, agiPicture.Screen.VisualBitmap.Width, agiPicture.Screen.VisualBitmap.Height, GraphicsUnit.Pixel, imageAttr);
@@ -1832,7 +1832,7 @@ namespace VisualAGI {
             if (imageBackground != null && menuItemToolsBackground.Checked) {
                 e.Graphics.DrawImageUnscaled(imageBackground, 0, 0);
                 // On the priority screen, AGI red is the colour keyed out instead.
-                imageAttr.SetColorKey((System.Drawing.Color)AGI.Color.Red, (System.Drawing.Color)AGI.Color.Red);
+                imageAttr.SetColorKey(AGI.Color.Red, AGI.Color.Red);
             }
 
             e.Graphics.DrawImage(agiPicture.Screen.PriorityBitmap, new Rectangle(0, 0, agiPicture.Screen.PriorityBitmap.Width, agiPicture.Screen.PriorityBitmap.Height), 0, 0, agiPicture.Screen.PriorityBitmap.Width, agiPicture.Screen.PriorityBitmap.Height, GraphicsUnit.Pixel, imageAttr);
@@ -1901,7 +1901,7 @@ namespace VisualAGI {
         }
         #endregion
 
-        private void menuItem3_Click(object sender, System.EventArgs e) {
+        private void menuItemFileOpenBackground_Click(object sender, System.EventArgs e) {
             OpenBackground();
         }
 
@@ -2171,7 +2171,7 @@ namespace VisualAGI {
         /// command count may have changed.
         /// </summary>
         private void menuItemToolsOptimize_Click(object sender, System.EventArgs e) {
-            int operations = agiPicture.Optimize();
+            agiPicture.Optimize();
             trackBarCommand.Maximum = agiPicture.CommandStack.Count;
             trackBarCommand.Value = trackBarCommand.Maximum;
             DrawScreens(false);
@@ -2182,7 +2182,7 @@ namespace VisualAGI {
         /// <summary>
         /// Toggles the background overlay and repaints the visible edit panel.
         /// </summary>
-        private void menuItemViewBackground_Click(object sender, System.EventArgs e) {
+        private void menuItemToolsBackground_Click(object sender, System.EventArgs e) {
             menuItemToolsBackground.Checked = !menuItemToolsBackground.Checked;
             UpdateSelectedScreen(false);
         }
@@ -2198,13 +2198,13 @@ namespace VisualAGI {
         /// Add point needs exactly one selected point to duplicate; Optimize needs a current
         /// command.
         /// </summary>
-        private void UpdateMenuEdit() {
+        private void UpdateMenuCommand() {
             menuItemCommandAddPoint.Enabled = (selectedControlPoints.Count == 1);
             menuItemCommandOptimize.Enabled = (currentCommand != null);
         }
 
-        private void menuItemEdit_Popup(object sender, System.EventArgs e) {
-            UpdateMenuEdit();
+        private void menuItemCommand_Popup(object sender, System.EventArgs e) {
+            UpdateMenuCommand();
         }
 
         /// <summary>
@@ -2212,7 +2212,7 @@ namespace VisualAGI {
         /// pushes the original up one, so the selected index now refers to the copy. The two
         /// coincide until one is dragged apart.
         /// </summary>
-        private void menuItemEditAddPoint_Click(object sender, System.EventArgs e) {
+        private void menuItemCommandAddPoint_Click(object sender, System.EventArgs e) {
             int pos = (int)selectedControlPoints[selectedControlPoints.Count - 1];
             Point location = (Point)currentCommand.PointList[pos];
             currentCommand.PointList.Insert(pos, location);
@@ -2269,13 +2269,13 @@ namespace VisualAGI {
         /// ValueChanged would fire, the screens are redrawn directly. Example: index 4 (Value 5)
         /// replaced by two commands gives idx 6.
         /// </summary>
-        private void menuItemEditOptimize_Click(object sender, System.EventArgs e) {
-            AGI.Resource.Picture.Command[] command = currentCommand.Optimize();
-            // Returns null if no optimization is possibly
-            if (command != null) {
+        private void menuItemCommandOptimize_Click(object sender, System.EventArgs e) {
+            AGI.Resource.Picture.Command[] commands = currentCommand.Optimize();
+            // Returns null if no optimization is possible
+            if (commands != null) {
                 int idx = agiPicture.CommandStack.IndexOf(currentCommand);
                 agiPicture.RemoveCommand(currentCommand);
-                foreach (AGI.Resource.Picture.Command cmd in command)
+                foreach (AGI.Resource.Picture.Command cmd in commands)
                     agiPicture.AddCommand(cmd, idx++);
                 if (trackBarCommand.Value != idx) {
                     trackBarCommand.Maximum = agiPicture.CommandStack.Count;
@@ -2380,7 +2380,7 @@ namespace VisualAGI {
             // Set the background image, if it is there
             if (imageBackground != null && menuItemToolsBackground.Checked) {
                 e.Graphics.DrawImageUnscaled(imageBackground, 0, 0);
-                imageAttr.SetColorKey((System.Drawing.Color)AGI.Color.White, (System.Drawing.Color)AGI.Color.White);
+                imageAttr.SetColorKey(AGI.Color.White, AGI.Color.White);
             }
 
             e.Graphics.DrawImage(agiPicture.Screen.VisualBitmap, new Rectangle(0, 0, agiPicture.Screen.VisualBitmap.Width, agiPicture.Screen.VisualBitmap.Height), 0, 0, agiPicture.Screen.VisualBitmap.Width, agiPicture.Screen.VisualBitmap.Height, GraphicsUnit.Pixel, imageAttr);
@@ -2418,7 +2418,7 @@ namespace VisualAGI {
             // Set the background image, if it is there
             if (imageBackground != null && menuItemToolsBackground.Checked) {
                 e.Graphics.DrawImageUnscaled(imageBackground, 0, 0);
-                imageAttr.SetColorKey((System.Drawing.Color)AGI.Color.Red, (System.Drawing.Color)AGI.Color.Red);
+                imageAttr.SetColorKey(AGI.Color.Red, AGI.Color.Red);
             }
 
             e.Graphics.DrawImage(agiPicture.Screen.PriorityBitmap, new Rectangle(0, 0, agiPicture.Screen.PriorityBitmap.Width, agiPicture.Screen.PriorityBitmap.Height), 0, 0, agiPicture.Screen.PriorityBitmap.Width, agiPicture.Screen.PriorityBitmap.Height, GraphicsUnit.Pixel, imageAttr);

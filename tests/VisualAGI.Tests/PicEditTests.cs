@@ -48,7 +48,7 @@ namespace VisualAGI.Tests
 				Assert.EndsWith("*", editor.Text);
 
 				// Command > Optimize turns the level line into an X corner in its place.
-				Reach.Click(editor, "menuItemEditOptimize_Click");
+				Reach.Click(editor, "menuItemCommandOptimize_Click");
 				Assert.IsType<AGI.Resource.Picture.Command.XCorner>(picture.CommandStack[2]);
 
 				// A visual colour pick inserts a colour command after the current one.

@@ -29,8 +29,8 @@ namespace VisualAGI
 		private AGI.PanelDblBuf panelEdit;
 		private System.Windows.Forms.ToolBar toolBar;
 		private System.Windows.Forms.MainMenu mainMenu;
-		private System.Windows.Forms.Splitter splitter1;
-		private System.Windows.Forms.Splitter splitter2;
+		private System.Windows.Forms.Splitter splitterLoops;
+		private System.Windows.Forms.Splitter splitterCels;
 		private System.Windows.Forms.ImageList imageList;
 		private System.Windows.Forms.ToolBarButton toolBarButtonPen;
 		private System.Windows.Forms.ToolBarButton toolBarButtonLine;
@@ -42,11 +42,11 @@ namespace VisualAGI
 		private System.Windows.Forms.MenuItem menuItemLoop;
 		private System.Windows.Forms.MenuItem menuItemLoopAdd;
 		private System.Windows.Forms.MenuItem menuItemLoopDelete;
-		private System.Windows.Forms.MenuItem menuItem7;
+		private System.Windows.Forms.MenuItem menuItemLoopSeparator;
 		private System.Windows.Forms.MenuItem menuItemCel;
 		private System.Windows.Forms.MenuItem menuItemCelAdd;
 		private System.Windows.Forms.MenuItem menuItemCelDelete;
-		private System.Windows.Forms.MenuItem menuItem11;
+		private System.Windows.Forms.MenuItem menuItemCelSeparator;
 		private System.Windows.Forms.MenuItem menuItemLoopMirror;
 		private System.Windows.Forms.StatusBarPanel statusBarPanelStatus;
 		private System.Windows.Forms.StatusBarPanel statusBarPanelLoop;
@@ -453,8 +453,6 @@ namespace VisualAGI
 
 		private void panelCels_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			Point point = new Point((e.X - panelCels.AutoScrollPosition.X) / this.zoomPanels.Width, (e.Y - panelCels.AutoScrollPosition.Y) / this.zoomPanels.Height);
-
 			switch (e.Button)
 			{
 				// Left clicks select on MouseDown, so there is nothing to do here.
@@ -540,9 +538,9 @@ namespace VisualAGI
 				
 				// Sets the edit panel's scroll extent to the zoomed cel plus the border on both
 				// sides: a 10x20 cel gives 10*16+16 = 176 by 20*8+16 = 176.
-				Size zoom = new Size(cel.Screen.Bitmap.Width * zoomEdit.Width + ((int)penEditBounds.Width * 2), cel.Screen.Bitmap.Height * zoomEdit.Height + ((int)penEditBounds.Width * 2));
+				Size scrollSize = new Size(cel.Screen.Bitmap.Width * zoomEdit.Width + ((int)penEditBounds.Width * 2), cel.Screen.Bitmap.Height * zoomEdit.Height + ((int)penEditBounds.Width * 2));
 
-				this.panelEdit.AutoScrollMinSize = zoom;
+				this.panelEdit.AutoScrollMinSize = scrollSize;
 
 				this.statusBarPanelCel.Text = String.Format("Cel {0}/{1}", this.selectedCel, agiView.GetLoop(selectedLoop).Cels.Count - 1);
 			}
@@ -793,17 +791,17 @@ namespace VisualAGI
 		/// </summary>
 		private void menuItemCelAdd_Click(object sender, System.EventArgs e)
 		{
-			AGI.Resource.View.Loop selectedLoop = agiView.GetLoop(this.selectedLoop);
+			AGI.Resource.View.Loop loop = agiView.GetLoop(this.selectedLoop);
 			
-			Debug.Assert(selectedLoop != null, "Expected a loop, found null!");
+			Debug.Assert(loop != null, "Expected a loop, found null!");
 
-			if (selectedLoop == null)
+			if (loop == null)
 				return;
 
 			if (this.selectedCel >= 0)
-				SelectCel(selectedLoop.InsertCel(this.selectedCel + 1, 6, 32));
+				SelectCel(loop.InsertCel(this.selectedCel + 1, 6, 32));
 			else
-				SelectCel(selectedLoop.AddCel(6, 32));
+				SelectCel(loop.AddCel(6, 32));
 		}
 
 		private void menuItemCelDelete_Click(object sender, System.EventArgs e)
@@ -1027,11 +1025,11 @@ namespace VisualAGI
 			this.menuItemLoop = new System.Windows.Forms.MenuItem();
 			this.menuItemLoopAdd = new System.Windows.Forms.MenuItem();
 			this.menuItemLoopMirror = new System.Windows.Forms.MenuItem();
-			this.menuItem7 = new System.Windows.Forms.MenuItem();
+			this.menuItemLoopSeparator = new System.Windows.Forms.MenuItem();
 			this.menuItemLoopDelete = new System.Windows.Forms.MenuItem();
 			this.menuItemCel = new System.Windows.Forms.MenuItem();
 			this.menuItemCelAdd = new System.Windows.Forms.MenuItem();
-			this.menuItem11 = new System.Windows.Forms.MenuItem();
+			this.menuItemCelSeparator = new System.Windows.Forms.MenuItem();
 			this.menuItemCelDelete = new System.Windows.Forms.MenuItem();
 			this.toolBar = new System.Windows.Forms.ToolBar();
 			this.toolBarButtonPen = new System.Windows.Forms.ToolBarButton();
@@ -1044,11 +1042,11 @@ namespace VisualAGI
 			this.statusBarPanelCel = new System.Windows.Forms.StatusBarPanel();
 			this.statusBarPanelMouse = new System.Windows.Forms.StatusBarPanel();
 			this.panelLoops = new AGI.PanelDblBuf();
-			this.splitter1 = new System.Windows.Forms.Splitter();
+			this.splitterLoops = new System.Windows.Forms.Splitter();
 			this.panelRight = new System.Windows.Forms.Panel();
 			this.panelEdit = new AGI.PanelDblBuf();
 			this.colorPicker = new AGI.ColorPicker();
-			this.splitter2 = new System.Windows.Forms.Splitter();
+			this.splitterCels = new System.Windows.Forms.Splitter();
 			this.labelCels = new System.Windows.Forms.Label();
 			this.panelCels = new AGI.PanelDblBuf();
 			this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
@@ -1082,7 +1080,7 @@ namespace VisualAGI
 			this.menuItemLoop.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																						 this.menuItemLoopAdd,
 																						 this.menuItemLoopMirror,
-																						 this.menuItem7,
+																						 this.menuItemLoopSeparator,
 																						 this.menuItemLoopDelete});
 			this.menuItemLoop.Text = "Loop";
 			this.menuItemLoop.Popup += new System.EventHandler(this.menuItemLoop_Popup);
@@ -1098,10 +1096,10 @@ namespace VisualAGI
 			this.menuItemLoopMirror.Index = 1;
 			this.menuItemLoopMirror.Text = "Create Mirror";
 			// 
-			// menuItem7
+			// menuItemLoopSeparator
 			// 
-			this.menuItem7.Index = 2;
-			this.menuItem7.Text = "-";
+			this.menuItemLoopSeparator.Index = 2;
+			this.menuItemLoopSeparator.Text = "-";
 			// 
 			// menuItemLoopDelete
 			// 
@@ -1114,7 +1112,7 @@ namespace VisualAGI
 			this.menuItemCel.Index = 1;
 			this.menuItemCel.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																						this.menuItemCelAdd,
-																						this.menuItem11,
+																						this.menuItemCelSeparator,
 																						this.menuItemCelDelete});
 			this.menuItemCel.Text = "Cel";
 			this.menuItemCel.Popup += new System.EventHandler(this.menuItemCel_Popup);
@@ -1125,10 +1123,10 @@ namespace VisualAGI
 			this.menuItemCelAdd.Text = "Add";
 			this.menuItemCelAdd.Click += new System.EventHandler(this.menuItemCelAdd_Click);
 			// 
-			// menuItem11
+			// menuItemCelSeparator
 			// 
-			this.menuItem11.Index = 1;
-			this.menuItem11.Text = "-";
+			this.menuItemCelSeparator.Index = 1;
+			this.menuItemCelSeparator.Text = "-";
 			// 
 			// menuItemCelDelete
 			// 
@@ -1229,13 +1227,13 @@ namespace VisualAGI
 			this.panelLoops.Paint += new System.Windows.Forms.PaintEventHandler(this.panelLoops_Paint);
 			this.panelLoops.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelLoops_MouseDown);
 			// 
-			// splitter1
+			// splitterLoops
 			// 
-			this.splitter1.Location = new System.Drawing.Point(61, 40);
-			this.splitter1.Name = "splitter1";
-			this.splitter1.Size = new System.Drawing.Size(3, 427);
-			this.splitter1.TabIndex = 3;
-			this.splitter1.TabStop = false;
+			this.splitterLoops.Location = new System.Drawing.Point(61, 40);
+			this.splitterLoops.Name = "splitterLoops";
+			this.splitterLoops.Size = new System.Drawing.Size(3, 427);
+			this.splitterLoops.TabIndex = 3;
+			this.splitterLoops.TabStop = false;
 			// 
 			// panelRight
 			// 
@@ -1271,14 +1269,14 @@ namespace VisualAGI
 			this.colorPicker.Size = new System.Drawing.Size(40, 364);
 			this.colorPicker.TabIndex = 4;
 			// 
-			// splitter2
+			// splitterCels
 			// 
-			this.splitter2.Dock = System.Windows.Forms.DockStyle.Top;
-			this.splitter2.Location = new System.Drawing.Point(64, 96);
-			this.splitter2.Name = "splitter2";
-			this.splitter2.Size = new System.Drawing.Size(528, 3);
-			this.splitter2.TabIndex = 1;
-			this.splitter2.TabStop = false;
+			this.splitterCels.Dock = System.Windows.Forms.DockStyle.Top;
+			this.splitterCels.Location = new System.Drawing.Point(64, 96);
+			this.splitterCels.Name = "splitterCels";
+			this.splitterCels.Size = new System.Drawing.Size(528, 3);
+			this.splitterCels.TabIndex = 1;
+			this.splitterCels.TabStop = false;
 			// 
 			// labelCels
 			// 
@@ -1342,9 +1340,9 @@ namespace VisualAGI
 			this.ClientSize = new System.Drawing.Size(592, 489);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.panelRight,
-																		  this.splitter2,
+																		  this.splitterCels,
 																		  this.panelCels,
-																		  this.splitter1,
+																		  this.splitterLoops,
 																		  this.panelLeft,
 																		  this.statusBar,
 																		  this.toolBar});

@@ -325,7 +325,7 @@ namespace VisualAGI
 			}
         }
 
-        private void menuItemOpenProject_Click(object sender, System.EventArgs e)
+        private void fileMenuOpenProject_Click(object sender, System.EventArgs e)
         {
 			FolderBrowserDialog dlg = new FolderBrowserDialog();
             dlg.Description = "Select a folder containing AGI v2 game.";
@@ -466,13 +466,13 @@ namespace VisualAGI
 			// type makes the switch below treat the file as case 2.
 			if(dlg.FilterIndex == 5)
 			{
-				using(OpenAsDialog dlg2 = new OpenAsDialog())
+				using(OpenAsDialog openAsDialog = new OpenAsDialog())
 				{
-					DialogResult result2 = dlg2.ShowDialog();
-					if(result2 != DialogResult.OK)
+					DialogResult openAsResult = openAsDialog.ShowDialog();
+					if(openAsResult != DialogResult.OK)
 						return;
 
-					dlg.FilterIndex = dlg2.GetFilterIndex;
+					dlg.FilterIndex = openAsDialog.GetFilterIndex;
 				}
 			}
 
@@ -520,7 +520,7 @@ namespace VisualAGI
 			
 		}
 
-		private void fileMenuCloseMDIChild_Click(object sender, System.EventArgs e)
+		private void fileMenuCloseResource_Click(object sender, System.EventArgs e)
 		{
 			// Closes whichever child is active, so an active child is required.
 			Debug.Assert(this.ActiveMdiChild != null, "Expected a form to close!", 
@@ -586,7 +586,7 @@ namespace VisualAGI
 			
 		}
 
-		private void menuItemExit_Click(object sender, System.EventArgs e)
+		private void fileMenuExit_Click(object sender, System.EventArgs e)
 		{
 			Close();
 		}
@@ -631,7 +631,7 @@ namespace VisualAGI
 						// removing from the parent's tag removes the resource from the right
 						// collection.
 						Debug.Assert(node.Parent.Tag is ResourceArray);
-						((ResourceArray)(node.Parent.Tag)).Remove((AGI.Resource)r);
+						((ResourceArray)(node.Parent.Tag)).Remove(r);
 						node.Remove();
 						this.theGame.IsModified = true;
 					}
@@ -657,17 +657,17 @@ namespace VisualAGI
 
 		#region Window Menu Event Handlers
 
-		private void menuItemWindowCascade_Click(object sender, System.EventArgs e)
+		private void windowMenuCascade_Click(object sender, System.EventArgs e)
 		{
 			this.LayoutMdi(MdiLayout.Cascade);
 		}
 
-		private void menuItemWindowTileHoriz_Click(object sender, System.EventArgs e)
+		private void windowMenuTileHorizontally_Click(object sender, System.EventArgs e)
 		{
 			this.LayoutMdi(MdiLayout.TileHorizontal);		
 		}
 
-		private void menuItemWindowTileVert_Click(object sender, System.EventArgs e)
+		private void windowMenuTileVertically_Click(object sender, System.EventArgs e)
 		{
 			this.LayoutMdi(MdiLayout.TileVertical);		
 		}
@@ -830,7 +830,7 @@ namespace VisualAGI
         }
 
         /// <summary>
-        /// Adds the volume the the tree view
+        /// Adds the volume to the tree view
         /// </summary>
         public void AddVolume(AGI.Game game, AGI.Volume volume)
         {
@@ -848,7 +848,7 @@ namespace VisualAGI
             }
             Debug.Assert(gameRoot != null, "Could not find the game root to add volume to!");
 
-            TreeNode node2;
+            TreeNode resourceNode;
 
             // Add the volume root
             TreeNode volumeRoot = new TreeNode("vol." + volume.Index);
@@ -865,9 +865,9 @@ namespace VisualAGI
                 // The index is zero-padded to three digits because the tree sorts by text. Index 7
                 // becomes "Picture.007" and sorts before "Picture.012"; unpadded, "Picture.12"
                 // would sort before "Picture.7".
-                node2 = new TreeNode(String.Format("Picture.{0:000}", pict.Index));
-                node2.Tag = pict;
-                pictureRoot.Nodes.Add(node2);
+                resourceNode = new TreeNode(String.Format("Picture.{0:000}", pict.Index));
+                resourceNode.Tag = pict;
+                pictureRoot.Nodes.Add(resourceNode);
             }
             volumeRoot.Nodes.Add(pictureRoot);
 
@@ -876,9 +876,9 @@ namespace VisualAGI
 			viewRoot.Tag = volume.Views;
 			foreach (AGI.Resource view in volume.Views)
 			{
-				node2 = new TreeNode(String.Format("View.{0:000}", view.Index));
-				node2.Tag = view;
-				viewRoot.Nodes.Add(node2);
+				resourceNode = new TreeNode(String.Format("View.{0:000}", view.Index));
+				resourceNode.Tag = view;
+				viewRoot.Nodes.Add(resourceNode);
 			}
 			volumeRoot.Nodes.Add(viewRoot);
 
@@ -887,9 +887,9 @@ namespace VisualAGI
 			soundRoot.Tag = volume.Sounds;
 			foreach (AGI.Resource sound in volume.Sounds)
 			{
-				node2 = new TreeNode(String.Format("Sound.{0:000}", sound.Index));
-				node2.Tag = sound;
-				soundRoot.Nodes.Add(node2);
+				resourceNode = new TreeNode(String.Format("Sound.{0:000}", sound.Index));
+				resourceNode.Tag = sound;
+				soundRoot.Nodes.Add(resourceNode);
 			}
 			volumeRoot.Nodes.Add(soundRoot);
 
@@ -898,9 +898,9 @@ namespace VisualAGI
 			logicRoot.Tag = volume.Logics;
 			foreach (AGI.Resource logic in volume.Logics)
 			{
-				node2 = new TreeNode(String.Format("Logic.{0:000}", logic.Index));
-				node2.Tag = logic;
-				logicRoot.Nodes.Add(node2);
+				resourceNode = new TreeNode(String.Format("Logic.{0:000}", logic.Index));
+				resourceNode.Tag = logic;
+				logicRoot.Nodes.Add(resourceNode);
 			}
 			volumeRoot.Nodes.Add(logicRoot);
 
@@ -1178,7 +1178,7 @@ namespace VisualAGI
             // 
             resources.ApplyResources(this.fileMenuOpenProject, "fileMenuOpenProject");
             this.fileMenuOpenProject.Name = "fileMenuOpenProject";
-            this.fileMenuOpenProject.Click += new System.EventHandler(this.menuItemOpenProject_Click);
+            this.fileMenuOpenProject.Click += new System.EventHandler(this.fileMenuOpenProject_Click);
             // 
             // fileMenuImportProject
             // 
@@ -1295,7 +1295,7 @@ namespace VisualAGI
             // 
             resources.ApplyResources(this.fileMenuCloseResource, "fileMenuCloseResource");
             this.fileMenuCloseResource.Name = "fileMenuCloseResource";
-            this.fileMenuCloseResource.Click += new System.EventHandler(this.fileMenuCloseMDIChild_Click);
+            this.fileMenuCloseResource.Click += new System.EventHandler(this.fileMenuCloseResource_Click);
             // 
             // fileMenuAddsciAudioFile
             // 
@@ -1534,7 +1534,7 @@ namespace VisualAGI
             // 
             resources.ApplyResources(this.fileMenuExit, "fileMenuExit");
             this.fileMenuExit.Name = "fileMenuExit";
-            this.fileMenuExit.Click += new System.EventHandler(this.menuItemExit_Click);
+            this.fileMenuExit.Click += new System.EventHandler(this.fileMenuExit_Click);
             // 
             // editMenu
             // 
@@ -1819,19 +1819,19 @@ namespace VisualAGI
             // 
             resources.ApplyResources(this.windowMenuCascade, "windowMenuCascade");
             this.windowMenuCascade.Name = "windowMenuCascade";
-            this.windowMenuCascade.Click += new System.EventHandler(this.menuItemWindowCascade_Click);
+            this.windowMenuCascade.Click += new System.EventHandler(this.windowMenuCascade_Click);
             // 
             // windowMenuTileHorizontally
             // 
             resources.ApplyResources(this.windowMenuTileHorizontally, "windowMenuTileHorizontally");
             this.windowMenuTileHorizontally.Name = "windowMenuTileHorizontally";
-            this.windowMenuTileHorizontally.Click += new System.EventHandler(this.menuItemWindowTileHoriz_Click);
+            this.windowMenuTileHorizontally.Click += new System.EventHandler(this.windowMenuTileHorizontally_Click);
             // 
             // windowMenuTileVertically
             // 
             resources.ApplyResources(this.windowMenuTileVertically, "windowMenuTileVertically");
             this.windowMenuTileVertically.Name = "windowMenuTileVertically";
-            this.windowMenuTileVertically.Click += new System.EventHandler(this.menuItemWindowTileVert_Click);
+            this.windowMenuTileVertically.Click += new System.EventHandler(this.windowMenuTileVertically_Click);
             // 
             // windowMenuSeparator1
             // 
